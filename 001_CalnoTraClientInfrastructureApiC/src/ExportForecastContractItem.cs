@@ -1,0 +1,15 @@
+using Newtonsoft.Json;
+using System;
+
+namespace CalnoTra.Client.Infrastructure.ApiClient
+{
+    [System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "14.4.0.0 (NJsonSchema v11.3.2.0 (Newtonsoft.Json v13.0.0.0))")]
+    public class ExportForecastContractItem
+    {
+        [JsonProperty("id", Required = Required.DisallowNull, NullValueHandling = NullValueHandling.Ignore)]
+        public Guid Id { get; set; }
+
+        [JsonProperty("name", Required = Required.DisallowNull, NullValueHandling = NullValueHandling.Ignore)]
+        public string Name { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+using Newtonsoft.Json;
+
+namespace CalnoTra.Client.Infrastructure.ApiClient
+{
+    [System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "14.4.0.0 (NJsonSchema v11.3.2.0 (Newtonsoft.Json v13.0.0.0))")]
+    public class ExportHolidaysRequest : BaseFilter
+    {
+    }
+}

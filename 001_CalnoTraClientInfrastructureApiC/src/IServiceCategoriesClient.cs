@@ -1,0 +1,37 @@
+namespace CalnoTra.Client.Infrastructure.ApiClient;
+
+#nullable enable
+#pragma warning disable 8603 // Possible null reference return.
+#pragma warning disable 8625 // Cannot convert null literal to non-nullable reference type.
+
+[System.CodeDom.Compiler.GeneratedCode("NSwag", "14.4.0.0 (NJsonSchema v11.3.2.0 (Newtonsoft.Json v13.0.0.0))")]
+public interface IServiceCategoriesClient : IApiService
+{
+    System.Threading.Tasks.Task<PaginationResponseOfServiceCategoryDto> SearchAsync(SearchServiceCategoriesRequest request);
+    
+    System.Threading.Tasks.Task<PaginationResponseOfServiceCategoryDto> SearchAsync(SearchServiceCategoriesRequest request, System.Threading.CancellationToken cancellationToken);
+    
+    System.Threading.Tasks.Task<PaginationResponseOfServiceCategoryDto> SearchForSalesContractAsync(SearchServiceCategoriesForSalesContractRequest request);
+    
+    System.Threading.Tasks.Task<PaginationResponseOfServiceCategoryDto> SearchForSalesContractAsync(SearchServiceCategoriesForSalesContractRequest request, System.Threading.CancellationToken cancellationToken);
+    
+    System.Threading.Tasks.Task<ServiceCategoryDto> GetAsync(System.Guid id);
+    
+    System.Threading.Tasks.Task<ServiceCategoryDto> GetAsync(System.Guid id, System.Threading.CancellationToken cancellationToken);
+    
+    System.Threading.Tasks.Task<System.Guid> UpdateAsync(System.Guid id, UpdateServiceCategoryRequest request);
+    
+    System.Threading.Tasks.Task<System.Guid> UpdateAsync(System.Guid id, UpdateServiceCategoryRequest request, System.Threading.CancellationToken cancellationToken);
+    
+    System.Threading.Tasks.Task<System.Guid> DeleteAsync(System.Guid id);
+    
+    System.Threading.Tasks.Task<System.Guid> DeleteAsync(System.Guid id, System.Threading.CancellationToken cancellationToken);
+    
+    System.Threading.Tasks.Task<System.Guid> CreateAsync(CreateServiceCategoryRequest request);
+    
+    System.Threading.Tasks.Task<System.Guid> CreateAsync(CreateServiceCategoryRequest request, System.Threading.CancellationToken cancellationToken);
+    
+    System.Threading.Tasks.Task<FileResponse> ExportAsync(ExportServiceCategoriesRequest filter);
+    
+    System.Threading.Tasks.Task<FileResponse> ExportAsync(ExportServiceCategoriesRequest filter, System.Threading.CancellationToken cancellationToken);
+}

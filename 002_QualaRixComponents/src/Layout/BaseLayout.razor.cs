@@ -1,0 +1,14 @@
+using Microsoft.AspNetCore.Authorization;
+
+namespace QualaRix.Components.Layout;
+
+[Authorize]
+public partial class BaseLayout
+{
+    public bool IsSidebarOpen;
+
+    private void ToggleSidebar()
+    {
+        IsSidebarOpen = !IsSidebarOpen;
+    }
+} 
