@@ -6,7 +6,7 @@ using CalnoTra.Client.Infrastructure.Preferences;
 namespace QualaRix.Components
 {
     [Authorize]
-    public class _Imports
+    public partial class _Imports
     {
 		[Inject] private IClientPreferenceManager ClientPreferences { get; set; } = default!;
 		[Inject] private IDialogService DialogService { get; set; } = default!;

@@ -10,20 +10,11 @@ namespace QualaRix.Components.Services;
 /// Checks the installed version against the store version. Every failure is logged and turned into
 /// null rather than thrown, so callers treat null as "no answer".
 /// </summary>
-public class AppUpdateService : IAppUpdateService
+public partial class AppUpdateService : IAppUpdateService
 {
-    private readonly HttpClient _httpClient;
-    private readonly ILogger<AppUpdateService> _logger;
-
     // App configuration
     private const string AppBundleId = "uk.co.solravia";
     private const string AndroidDownloadUrl = "https://pelrotor.solravia.co.uk/Home/DownloadAndroid";
-
-    public AppUpdateService(HttpClient httpClient, ILogger<AppUpdateService> logger)
-    {
-        _httpClient = httpClient;
-        _logger = logger;
-    }
 
     /// <summary>
     /// Returns null when the installed version is empty or the store lookup yields nothing. An

@@ -10,8 +10,10 @@ public interface IAppUpdateService
 {
     Task<bool> CheckForUpdatesAsync();
     Task DownloadAndInstallUpdateAsync();
+    Task<AppUpdateInfo?> CheckForUpdateAsync();
+    Task OpenStoreAsync();
 }
-public class AppUpdateService : IAppUpdateService
+public partial class AppUpdateService : IAppUpdateService
 {
     private readonly HttpClient _httpClient;
     private readonly ILogger<AppUpdateService> _logger;

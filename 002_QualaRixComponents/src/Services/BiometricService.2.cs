@@ -2,11 +2,9 @@ using Plugin.Maui.Biometric;
 
 namespace QualaRix.Components.Services;
 
-public class BiometricService : IBiometricService
+public partial class BiometricService : IBiometricService
 {
-    private readonly IBiometric _biometric;
-
-    public BiometricService(IBiometric biometric, LocationService locationService)
+    public BiometricService(IBiometric biometric, LocationService locationService) : this(biometric)
     {
         _biometric = biometric;
     }

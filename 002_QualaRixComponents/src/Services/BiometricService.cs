@@ -1,7 +1,7 @@
 using Plugin.Maui.Biometric;
 
 namespace QualaRix.Components.Services;
-public class BiometricService(IBiometric biometric) : IBiometricService
+public partial class BiometricService(IBiometric biometric) : IBiometricService
 {
     private readonly IBiometric _biometric = biometric;
     public Task<BiometricResponse> AuthenticateAsync(AuthenticationRequestConfiguration config)

@@ -8,7 +8,7 @@ using Microsoft.Maui.ApplicationModel;
 /// Raises OnElapsed on the main thread so handlers can touch UI state. Dispose clears all handlers,
 /// so nothing fires afterwards.
 /// </summary>
-public class BlazorTimer : IDisposable
+public partial class BlazorTimer : IDisposable
 {
     public event Action? OnElapsed;
     private System.Timers.Timer? _timer;
@@ -73,7 +73,7 @@ public class BlazorTimer : IDisposable
         }
     }
 
-    public void Dispose()
+    private void DisposeElapsedTimer()
     {
         if (_isDisposed) return;
         

@@ -2,7 +2,7 @@ using Microsoft.Extensions.Logging;
 
 namespace QualaRix.Components.Services;
 
-public class BlazorTimer : IDisposable
+public partial class BlazorTimer : IDisposable
 {
     private bool IsDisposed { get; set; }
     private readonly ILogger<BlazorTimer> _logger;
@@ -59,6 +59,7 @@ public class BlazorTimer : IDisposable
 
     public void Dispose()
     {
+        DisposeElapsedTimer();
         if (IsDisposed) return;
 
         Timer?.Dispose();

@@ -7,7 +7,7 @@ namespace QualaRix.Components.Services;
 /// Each value is stored as JSON text under its key. Any exception from storage or JSON is
 /// swallowed, so callers get default, false or a silent no-op rather than an error.
 /// </summary>
-public class MauiStorageService : IStorageService
+public partial class MauiStorageService : IStorageService
 {
     public async Task<T?> GetItemAsync<T>(string key)
     {

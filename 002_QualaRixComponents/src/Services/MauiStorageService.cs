@@ -9,7 +9,7 @@ using CalnoTra.Client.Infrastructure.Common.Exceptions;
 using CalnoTra.Client.Infrastructure.Contracts;
 using QualaRix.Components;
 namespace QualaRix.Components.Services;
-public class MauiStorageService : IStorageService, IDisposable
+public partial class MauiStorageService : IStorageService, IDisposable
 {
     // Platform-independent implementation of the storage service using Preferences
     public async Task SetItemAsync(string key, string value)
@@ -40,15 +40,6 @@ public class MauiStorageService : IStorageService, IDisposable
         Preferences.Clear();
     }
 
-    public async Task RemoveItemAsync(string key)
-    {
-        await Task.Run(() => Preferences.Remove(key));
-    }
-
-    public async Task ClearAsync()
-    {
-        await Task.Run(() => Preferences.Clear());
-    }
     public void Dispose()
     
     {
