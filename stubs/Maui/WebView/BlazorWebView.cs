@@ -55,9 +55,9 @@ namespace Microsoft.AspNetCore.Components.WebView.Maui
         {
             var adds = string.Concat(RootComponents.Select((component, index) =>
                 $"Blazor.rootComponents.add(document.querySelector('{component.Selector}'), '{Identifier(index)}', {{}});"));
-            return Regex.Replace(page, "<script[^>]*blazor\\.webview\\.js[^>]*></script>",
-                "<script src=\"_framework/blazor.server.js\" autostart=\"false\"></script>" +
-                $"<script>Blazor.start().then(() => {{ {adds} }});</script>");
+            page = Regex.Replace(page, "<script[^>]*blazor\\.webview\\.js[^>]*></script>",
+                "<script src=\"_framework/blazor.server.js\" autostart=\"false\"></script>");
+            return page.Replace("</body>", $"<script>Blazor.start().then(() => {{ {adds} }});</script></body>");
         }
     }
 }
