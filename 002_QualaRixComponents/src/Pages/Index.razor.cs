@@ -49,6 +49,10 @@ namespace QualaRix.Components.Pages
         [Inject] private IStringLocalizer<Index> L { get; set; } = null!;
         [Inject] private ITimeSheetsClient TimeSheetClient { get; set; } = null!;
         [Inject] private IClientPreferenceManager ClientPreferences { get; set; } = null!;
+        [Inject] private IUserClockInClient UserClockInClient { get; set; } = null!;
+        [Inject] private ISitesClient SitesClient { get; set; } = null!;
+        [Inject] private LocationService LocationService { get; set; } = null!;
+        [Inject] private IBiometricService BiometricService { get; set; } = null!;
         [CascadingParameter]
         protected Task<AuthenticationState> AuthState { get; set; } = default!;
 
@@ -58,6 +62,7 @@ namespace QualaRix.Components.Pages
 
         private UserTimesheetOverviewDto? _model;
         private AppUpdateInfo? _updateInfo;
+        private bool _clocking;
 
         /// <summary>
         /// The tree is built by hand, so sequence numbers must stay fixed for each source position
@@ -93,6 +98,28 @@ namespace QualaRix.Components.Pages
         private void RenderDashboard(RenderTreeBuilder builder)
         {
             var jobs = _model?.Jobs;
+
+            if (_updateInfo?.IsUpdateAvailable == true)
+            {
+                builder.OpenRegion(17);
+                builder.OpenComponent<MudAlert>(40);
+                builder.AddComponentParameter(41, "Severity", Severity.Info);
+                builder.AddComponentParameter(42, "Class", "mb-4");
+                builder.AddComponentParameter(43, "ContentAlignment", HorizontalAlignment.Left);
+                builder.AddComponentParameter(44, "ShowCloseIcon", false);
+                builder.AddComponentParameter(45, "ChildContent", (RenderFragment)(alert =>
+                {
+                    alert.AddContent(46, $"Version {_updateInfo.LatestVersion} is available. ");
+                    alert.OpenComponent<MudButton>(47);
+                    alert.AddComponentParameter(48, "Size", MudBlazor.Size.Small);
+                    alert.AddComponentParameter(49, "Variant", Variant.Outlined);
+                    alert.AddComponentParameter(50, "OnClick", EventCallback.Factory.Create<MouseEventArgs>(this, ShowUpdateDialog));
+                    alert.AddComponentParameter(51, "ChildContent", (RenderFragment)(text => text.AddContent(52, "Update")));
+                    alert.CloseComponent();
+                }));
+                builder.CloseComponent();
+                builder.CloseRegion();
+            }
 
             builder.OpenComponent<MudGrid>(0);
             builder.AddComponentParameter(1, "Class", "mb-4");
@@ -134,6 +161,9 @@ namespace QualaRix.Components.Pages
                 // 2+10 below.
                 RenderClockCard(builder, 1, 11, DateTime.Now.ToString(DateFormat), "You are currently clocked in", duration);
                 builder.CloseRegion();
+                builder.OpenRegion(18);
+                RenderClockButton(builder, "Clock Out", ClockOut);
+                builder.CloseRegion();
             }
             else
             {
@@ -143,6 +173,9 @@ namespace QualaRix.Components.Pages
 
                 builder.OpenRegion(7);
                 RenderClockCard(builder, 2, 10, DateTime.Now.ToString(DateFormat) + " TimeSheet", "You are clocked out", totalDuration);
+                builder.CloseRegion();
+                builder.OpenRegion(18);
+                RenderClockButton(builder, "Clock In", ClockIn);
                 builder.CloseRegion();
             }
 
@@ -251,6 +284,19 @@ namespace QualaRix.Components.Pages
                 }));
                 paper.CloseComponent();
             }));
+            builder.CloseComponent();
+        }
+
+        private void RenderClockButton(RenderTreeBuilder builder, string text, Func<Task> action)
+        {
+            builder.OpenComponent<MudButton>(30);
+            builder.AddComponentParameter(31, "Variant", Variant.Filled);
+            builder.AddComponentParameter(32, "Color", MudBlazor.Color.Primary);
+            builder.AddComponentParameter(33, "FullWidth", true);
+            builder.AddComponentParameter(34, "Class", "mb-4");
+            builder.AddComponentParameter(35, "Disabled", _clocking);
+            builder.AddComponentParameter(36, "OnClick", EventCallback.Factory.Create<MouseEventArgs>(this, action));
+            builder.AddComponentParameter(37, "ChildContent", (RenderFragment)(button => button.AddContent(38, text)));
             builder.CloseComponent();
         }
 
@@ -434,6 +480,7 @@ namespace QualaRix.Components.Pages
                 // OnAfterRenderAsync does not re-render on its own, so this call is what swaps the
                 // spinner for the dashboard.
                 StateHasChanged();
+                await CheckForAppUpdate();
             }
         }
 
@@ -483,6 +530,94 @@ namespace QualaRix.Components.Pages
                 // dashboard is shown rather than the spinner.
                 Snackbar.Add($"Error loading data: {ex.Message}", Severity.Error);
             }
+        }
+
+        /// <summary>
+        /// The user picks a site, nearest first, confirms with a biometric check, and is clocked
+        /// in there at the current position. A cancelled choice or a refused check clocks nothing.
+        /// </summary>
+        private async Task ClockIn()
+        {
+            _clocking = true;
+            try
+            {
+                var (latitude, longitude) = await LocationService.GetCurrentLocation();
+                var search = await SitesClient.SearchAsync(new SearchSitesRequest { PageSize = 500 });
+                var sites = search?.Data ?? new List<SiteDto>();
+                foreach (var site in sites)
+                {
+                    site.DistanceToCurrentLocation = DistanceInKm(latitude, longitude, site);
+                }
+
+                var parameters = new DialogParameters<AdvancedSiteSelectionDialog>
+                {
+                    { x => x.SitesClient, SitesClient },
+                    { x => x.Sites, sites.OrderBy(s => s.DistanceToCurrentLocation ?? double.MaxValue).ToList() }
+                };
+                var dialog = await DialogService.ShowAsync<AdvancedSiteSelectionDialog>("Select Site", parameters, new DialogOptions { FullWidth = true, MaxWidth = MaxWidth.Small });
+                var result = await dialog.Result;
+                if (result is null || result.Canceled || result.Data is not Guid siteId)
+                    return;
+
+                if (!await BiometricService.AuthenticateAsync("Confirm your identity to clock in"))
+                {
+                    Snackbar.Add("Biometric check failed, you are not clocked in.", Severity.Warning);
+                    return;
+                }
+
+                await UserClockInClient.ClockInAsync(new ClockInRequest { SiteId = siteId, Latitude = latitude, Longitude = longitude });
+                Snackbar.Add("Clocked in", Severity.Success);
+                await LoadData();
+            }
+            catch (Exception ex)
+            {
+                Snackbar.Add($"Clock in failed: {ex.Message}", Severity.Error);
+            }
+            finally
+            {
+                _clocking = false;
+            }
+        }
+
+        private async Task ClockOut()
+        {
+            var open = _model?.ClockIns?.FirstOrDefault(c => !c.EndDate.HasValue);
+            if (open == null)
+                return;
+
+            _clocking = true;
+            try
+            {
+                await UserClockInClient.ClockOutAsync(open.Id);
+                Snackbar.Add("Clocked out", Severity.Success);
+                await LoadData();
+            }
+            catch (Exception ex)
+            {
+                Snackbar.Add($"Clock out failed: {ex.Message}", Severity.Error);
+            }
+            finally
+            {
+                _clocking = false;
+            }
+        }
+
+        /// <summary>
+        /// Great-circle distance from the position to the site; none when either is unknown
+        /// (LocationService answers 0, 0 when it has no fix).
+        /// </summary>
+        private static double? DistanceInKm(double latitude, double longitude, SiteDto site)
+        {
+            if ((latitude == 0 && longitude == 0) || site.Latitude is not double siteLatitude || site.Longitude is not double siteLongitude)
+                return null;
+
+            const double EarthRadiusKm = 6371;
+            double Radians(double degrees) => degrees * Math.PI / 180;
+            var dLat = Radians(siteLatitude - latitude);
+            var dLon = Radians(siteLongitude - longitude);
+            var a = Math.Sin(dLat / 2) * Math.Sin(dLat / 2) +
+                    Math.Cos(Radians(latitude)) * Math.Cos(Radians(siteLatitude)) * Math.Sin(dLon / 2) * Math.Sin(dLon / 2);
+            return EarthRadiusKm * 2 * Math.Atan2(Math.Sqrt(a), Math.Sqrt(1 - a));
         }
 
         private void ViewJob(ContractTaskDto? job)
