@@ -99,28 +99,6 @@ namespace QualaRix.Components.Pages
         {
             var jobs = _model?.Jobs;
 
-            if (_updateInfo?.IsUpdateAvailable == true)
-            {
-                builder.OpenRegion(17);
-                builder.OpenComponent<MudAlert>(40);
-                builder.AddComponentParameter(41, "Severity", Severity.Info);
-                builder.AddComponentParameter(42, "Class", "mb-4");
-                builder.AddComponentParameter(43, "ContentAlignment", HorizontalAlignment.Left);
-                builder.AddComponentParameter(44, "ShowCloseIcon", false);
-                builder.AddComponentParameter(45, "ChildContent", (RenderFragment)(alert =>
-                {
-                    alert.AddContent(46, $"Version {_updateInfo.LatestVersion} is available. ");
-                    alert.OpenComponent<MudButton>(47);
-                    alert.AddComponentParameter(48, "Size", MudBlazor.Size.Small);
-                    alert.AddComponentParameter(49, "Variant", Variant.Outlined);
-                    alert.AddComponentParameter(50, "OnClick", EventCallback.Factory.Create<MouseEventArgs>(this, ShowUpdateDialog));
-                    alert.AddComponentParameter(51, "ChildContent", (RenderFragment)(text => text.AddContent(52, "Update")));
-                    alert.CloseComponent();
-                }));
-                builder.CloseComponent();
-                builder.CloseRegion();
-            }
-
             builder.OpenComponent<MudGrid>(0);
             builder.AddComponentParameter(1, "Class", "mb-4");
             builder.AddComponentParameter(2, "ChildContent", (RenderFragment)(grid =>
@@ -143,6 +121,28 @@ namespace QualaRix.Components.Pages
             }));
             builder.CloseComponent();
 
+            if (_updateInfo?.IsUpdateAvailable == true)
+            {
+                builder.OpenRegion(5);
+                builder.OpenComponent<MudAlert>(40);
+                builder.AddComponentParameter(41, "Severity", Severity.Info);
+                builder.AddComponentParameter(42, "Class", "mb-4");
+                builder.AddComponentParameter(43, "ContentAlignment", HorizontalAlignment.Left);
+                builder.AddComponentParameter(44, "ShowCloseIcon", false);
+                builder.AddComponentParameter(45, "ChildContent", (RenderFragment)(alert =>
+                {
+                    alert.AddContent(46, $"Version {_updateInfo.LatestVersion} is available. ");
+                    alert.OpenComponent<MudButton>(47);
+                    alert.AddComponentParameter(48, "Size", MudBlazor.Size.Small);
+                    alert.AddComponentParameter(49, "Variant", Variant.Outlined);
+                    alert.AddComponentParameter(50, "OnClick", EventCallback.Factory.Create<MouseEventArgs>(this, ShowUpdateDialog));
+                    alert.AddComponentParameter(51, "ChildContent", (RenderFragment)(text => text.AddContent(52, "Update")));
+                    alert.CloseComponent();
+                }));
+                builder.CloseComponent();
+                builder.CloseRegion();
+            }
+
             // The user counts as clocked in while any entry has no EndDate. Otherwise the card
             // shows only the total of finished entries.
             if (_model?.ClockIns != null && _model.ClockIns.Any(c => !c.EndDate.HasValue))
@@ -160,8 +160,6 @@ namespace QualaRix.Components.Pages
                 // Icon and text columns always add up to MudGrid's 12 columns, as 1+11 here and
                 // 2+10 below.
                 RenderClockCard(builder, 1, 11, DateTime.Now.ToString(DateFormat), "You are currently clocked in", duration);
-                builder.CloseRegion();
-                builder.OpenRegion(18);
                 RenderClockButton(builder, "Clock Out", ClockOut);
                 builder.CloseRegion();
             }
@@ -173,8 +171,6 @@ namespace QualaRix.Components.Pages
 
                 builder.OpenRegion(7);
                 RenderClockCard(builder, 2, 10, DateTime.Now.ToString(DateFormat) + " TimeSheet", "You are clocked out", totalDuration);
-                builder.CloseRegion();
-                builder.OpenRegion(18);
                 RenderClockButton(builder, "Clock In", ClockIn);
                 builder.CloseRegion();
             }

@@ -165,7 +165,7 @@ public class ViewSite : ComponentBase
                         body.CloseComponent();
 
                         body.OpenComponent<MudText>(64);
-                        body.AddComponentParameter(65, "Html", (MarkupString)_site.NotesHtml);
+                        body.AddComponentParameter(65, "ChildContent", (RenderFragment)(text => text.AddMarkupContent(66, _site.NotesHtml)));
                         body.CloseComponent();
                     }
                 }));

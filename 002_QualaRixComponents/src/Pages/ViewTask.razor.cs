@@ -133,7 +133,7 @@ namespace QualaRix.Components.Pages
             {
                 header.OpenComponent<MudText>(33);
                 header.AddComponentParameter(34, "Typo", Typo.h5);
-                header.AddAttribute(35, "ChildContent", (RenderFragment)(text => text.AddContent(36, task.ServiceTitle)));
+                header.AddAttribute(35, "ChildContent", (RenderFragment)(text => text.AddContent(36, task.TaskType == ContractTaskType.Service ? task.ServiceTitle : task.StaffTypeTitle)));
                 header.CloseComponent();
 
                 header.OpenComponent<MudText>(38);
