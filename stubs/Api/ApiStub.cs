@@ -1,5 +1,5 @@
 // Stand-in for the API server: builds the app (loopback only), signs and checks the JWTs, answers the
-// token routes and the app-update routes, and guards api/v1 with the bearer token.
+// token route and the app-update routes, and guards api/v1 with the bearer token.
 using System.IO.Compression;
 using System.Security.Claims;
 using System.Security.Cryptography;
@@ -8,7 +8,6 @@ using CalnoTra.Client.Infrastructure.ApiClient;
 using Microsoft.IdentityModel.JsonWebTokens;
 using Microsoft.IdentityModel.Tokens;
 using Newtonsoft.Json;
-using Newtonsoft.Json.Linq;
 
 namespace QualaRix.ApiStub;
 
@@ -108,29 +107,7 @@ public static class ApiStub
                     : null;
                 return user is null
                     ? Http.Json(new { message = "Authentication failed." }, StatusCodes.Status401Unauthorized)
-                    : Http.Json(tokens.Issue(store, user));
-            }
-        });
-
-        // RefreshTokenRequest has no members in the library, so the body is read as plain JSON.
-        app.MapPost("api/tokens/refresh", async (HttpContext ctx) =>
-        {
-            var tenant = ctx.Request.Headers[TenantHeader].ToString();
-            var body = await Http.Body<JObject>(ctx.Request);
-            var refresh = body?["refreshToken"]?.ToString() ?? "";
-            lock (store.Gate)
-            {
-                if (!store.RefreshTokens.TryGetValue(refresh, out var entry) || entry.ExpiresUtc < DateTime.UtcNow)
-                {
-                    return Http.Json(new { message = "Invalid refresh token." }, StatusCodes.Status401Unauthorized);
-                }
-                var user = store.FindUser(entry.UserId);
-                if (user is null || (tenant.Length > 0 && user.Tenant != tenant))
-                {
-                    return Http.Json(new { message = "Invalid refresh token." }, StatusCodes.Status401Unauthorized);
-                }
-                store.RefreshTokens.Remove(refresh);
-                return Http.Json(tokens.Issue(store, user));
+                    : Http.Json(tokens.Issue(user));
             }
         });
     }
@@ -172,7 +149,7 @@ public sealed class TokenService
         _key = new SymmetricSecurityKey(Encoding.UTF8.GetBytes(key));
     }
 
-    public TokenResponse Issue(StubStore store, SeedUser user)
+    public TokenResponse Issue(SeedUser user)
     {
         var token = _handler.CreateToken(new SecurityTokenDescriptor
         {
@@ -191,7 +168,6 @@ public sealed class TokenService
         });
         var refresh = Convert.ToBase64String(RandomNumberGenerator.GetBytes(32));
         var expires = DateTime.UtcNow.AddDays(7);
-        store.RefreshTokens[refresh] = (user.Id, expires);
         return new TokenResponse { Token = token, RefreshToken = refresh, RefreshTokenExpiryTime = expires };
     }
 

@@ -159,15 +159,6 @@ public static class Endpoints
             }
         });
 
-        v1.MapGet("contracttaskattachments/images/{imageId:guid}", (Guid imageId) =>
-        {
-            lock (store.Gate)
-            {
-                var image = store.Images.FirstOrDefault(i => i.Id == imageId);
-                return image is null ? Http.Error(404, "Image not found.") : Http.Json(FileDto(image));
-            }
-        });
-
         v1.MapPut("contracttaskattachments/images/notes", async (HttpContext ctx) =>
         {
             var request = await Http.Body<UpdateContractTaskImageNotesRequest>(ctx.Request);
@@ -226,14 +217,6 @@ public static class Endpoints
                 entry.EndDate = DateTime.Now;
                 entry.Completed = true;
                 return Http.Json(entry.Id);
-            }
-        });
-
-        v1.MapGet("userclockin/today/{userId:guid}", (Guid userId) =>
-        {
-            lock (store.Gate)
-            {
-                return Http.Json(store.ClockIns.Where(c => c.UserId == userId && c.StartDate.Date == DateTime.Today).OrderBy(c => c.StartDate).ToList());
             }
         });
 

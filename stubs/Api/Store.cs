@@ -126,7 +126,6 @@ public sealed class StubStore
     public List<StoredImage> Images { get; } = new();
     public List<SeedRoute> Routes { get; } = new();
     public AppUpdateInfo AppUpdate { get; private set; } = new();
-    public Dictionary<string, (Guid UserId, DateTime ExpiresUtc)> RefreshTokens { get; } = new();
 
     public static StubStore Load(string seedPath)
     {

@@ -2,6 +2,7 @@ using System.Globalization;
 using AngleSharp.Dom;
 using CalnoTra.Client.Infrastructure.ApiClient;
 using QualaRix.Components;
+using static QualaRix.Tests.UiContext;
 
 namespace QualaRix.Tests;
 
@@ -238,13 +239,6 @@ public class CalendarTaskSiteTests
         Assert.Equal(days.Take(7).Select(d => d.ToString("ddd")), page.FindAll("div[style^='display: grid'] > div").Select(h => h.TextContent.Trim()));
         Assert.Contains($"Tasks for {selected:dd MMMM, yyyy}", page.Markup);
         Assert.Contains("background-color: var(--mud-palette-primary)", DayButtons(page)[days.IndexOf(selected)].GetAttribute("style"));
-    }
-
-    /// <summary>Waits for the element, then finds and clicks it on the renderer's thread, so no render comes between.</summary>
-    private static Task ClickAsync(IRenderedComponent<Routes> page, Func<IElement> find)
-    {
-        page.WaitForAssertion(() => find(), Wait);
-        return page.InvokeAsync(() => find().Click());
     }
 
     private static DateTime GridStart(DateTime inMonth, DayOfWeek firstDay)

@@ -2,6 +2,7 @@ using AngleSharp.Dom;
 using CalnoTra.Client.Infrastructure.ApiClient;
 using QualaRix.ApiStub;
 using QualaRix.Components;
+using static QualaRix.Tests.UiContext;
 
 namespace QualaRix.Tests;
 
@@ -190,13 +191,6 @@ public class CompleteJobTests
 
         page.WaitForAssertion(() => Assert.Equal(message, page.Find(".mud-alert").TextContent.Trim()), Wait);
         Assert.DoesNotContain("Take Photo", page.Markup);
-    }
-
-    /// <summary>Waits for the element, then finds and clicks it on the renderer's thread, so no render comes between.</summary>
-    private static Task ClickAsync(IRenderedComponent<Routes> page, Func<IElement> find)
-    {
-        page.WaitForAssertion(() => find(), Wait);
-        return page.InvokeAsync(() => find().Click());
     }
 
     private static IElement Button(IRenderedComponent<Routes> page, string text, string within = "") =>

@@ -2,6 +2,7 @@ using AngleSharp.Dom;
 using CalnoTra.Client.Infrastructure.ApiClient;
 using QualaRix.ApiStub;
 using QualaRix.Components;
+using static QualaRix.Tests.UiContext;
 
 namespace QualaRix.Tests;
 
@@ -37,7 +38,7 @@ public class ServiceRouteTests
 
         // This week and the previous one hold the three days before today: an overdue day and completed days.
         var seen = page.FindAll(".day-card").Select(c => c.ClassName!).ToList();
-        await Tap(page, () => page.FindAll(".week-nav button")[0]);
+        await ClickAsync(page, () => page.FindAll(".week-nav button")[0]);
         page.WaitForAssertion(() => AssertWeek(page, DateTime.Today.AddDays(-7), tasks), Wait);
         seen.AddRange(page.FindAll(".day-card").Select(c => c.ClassName!));
         Assert.Contains(seen, c => c.Contains("has-overdue"));
@@ -47,7 +48,7 @@ public class ServiceRouteTests
         var headers = new HashSet<bool>();
         for (var week = 0; week <= 20 && headers.Count < 2; week++)
         {
-            await Tap(page, () => page.FindAll(".week-nav button")[^1]);
+            await ClickAsync(page, () => page.FindAll(".week-nav button")[^1]);
             var day = DateTime.Today.AddDays(7 * week);
             page.WaitForAssertion(() => AssertWeek(page, day, tasks), Wait);
             var start = day.AddDays(-(int)day.DayOfWeek);
@@ -55,7 +56,7 @@ public class ServiceRouteTests
         }
         Assert.Equal(2, headers.Count);
 
-        await Tap(page, () => page.Find(".week-info"));
+        await ClickAsync(page, () => page.Find(".week-info"));
         page.WaitForAssertion(() => AssertWeek(page, DateTime.Today, tasks), Wait);
         AssertDay(page, DateTime.Today, tasks);
     }
@@ -71,11 +72,11 @@ public class ServiceRouteTests
         page.WaitForAssertion(() => AssertWeek(page, DateTime.Today, tasks), Wait);
         if (WeekStart(overdueDay) != WeekStart(DateTime.Today))
         {
-            await Tap(page, () => page.FindAll(".week-nav button")[0]);
+            await ClickAsync(page, () => page.FindAll(".week-nav button")[0]);
             page.WaitForAssertion(() => AssertWeek(page, DateTime.Today.AddDays(-7), tasks), Wait);
         }
 
-        await Tap(page, () => page.FindAll(".day-card")[(int)overdueDay.DayOfWeek]);
+        await ClickAsync(page, () => page.FindAll(".day-card")[(int)overdueDay.DayOfWeek]);
 
         page.WaitForAssertion(() => AssertWeek(page, overdueDay, tasks), Wait);
         AssertDay(page, overdueDay, tasks);
@@ -102,11 +103,11 @@ public class ServiceRouteTests
         var page = ui.Open("/hygiene-service-route");
         page.WaitForAssertion(() => AssertWeek(page, DateTime.Today, tasks), Wait);
 
-        await Tap(page, () => DateButton(page));
+        await ClickAsync(page, () => DateButton(page));
         page.WaitForAssertion(() => Assert.Contains("Select Date", page.Find(".mud-dialog").TextContent), Wait);
-        await Tap(page, () => page.FindAll(".mud-dialog button.mud-picker-calendar-day")
+        await ClickAsync(page, () => page.FindAll(".mud-dialog button.mud-picker-calendar-day")
             .Single(b => !b.ClassList.Contains("mud-hidden") && b.TextContent.Trim() == chosen.Day.ToString()));
-        await Tap(page, () => page.FindAll(".mud-dialog button").Single(b => b.TextContent.Trim() == "Select"));
+        await ClickAsync(page, () => page.FindAll(".mud-dialog button").Single(b => b.TextContent.Trim() == "Select"));
 
         page.WaitForAssertion(() => AssertWeek(page, chosen, tasks), Wait);
         Assert.Empty(page.FindAll(".mud-dialog"));
@@ -130,7 +131,7 @@ public class ServiceRouteTests
         page.WaitForAssertion(() => AssertDay(page, DateTime.Today, tasks), Wait);
 
         var route = routes[^1];
-        await Tap(page, () => RouteCard(page, route.RouteName!).QuerySelectorAll("button").Single(b => b.TextContent.Contains("Products")));
+        await ClickAsync(page, () => RouteCard(page, route.RouteName!).QuerySelectorAll("button").Single(b => b.TextContent.Contains("Products")));
 
         page.WaitForAssertion(() => Assert.Contains($"Route Products - {route.RouteCode}", page.Find(".mud-dialog-title").TextContent), Wait);
         var dialog = page.Find(".mud-dialog-content");
@@ -161,10 +162,10 @@ public class ServiceRouteTests
         page.WaitForAssertion(() => Assert.Contains("Sign Off (2)", SiteBox(page, target.Site).TextContent), Wait);
 
         var before = DateTime.Now;
-        await Tap(page, () => SiteBox(page, target.Site).QuerySelectorAll("button").Single(b => b.TextContent.Contains("Sign Off")));
+        await ClickAsync(page, () => SiteBox(page, target.Site).QuerySelectorAll("button").Single(b => b.TextContent.Contains("Sign Off")));
         page.WaitForAssertion(() => Assert.Contains(target.Site, page.Find(".mud-dialog").TextContent), Wait);
         page.Find(".mud-dialog input").Input("Tara Team");
-        await Tap(page, () => page.FindAll(".mud-dialog button").Single(b => b.TextContent.Contains("Submit Sign-Off")));
+        await ClickAsync(page, () => page.FindAll(".mud-dialog button").Single(b => b.TextContent.Contains("Submit Sign-Off")));
 
         page.WaitForAssertion(() => Assert.Contains("View Sign-Off", SiteBox(page, target.Site).TextContent), Wait);
         var after = DateTime.Now;
@@ -175,7 +176,7 @@ public class ServiceRouteTests
         Assert.All(signed, t => Assert.InRange(t.SignedAt!.Value, before.AddSeconds(-1), after.AddSeconds(1)));
         Assert.DoesNotContain("Sign Off (", SiteBox(page, target.Site).TextContent);
 
-        await Tap(page, () => SiteBox(page, target.Site).QuerySelectorAll("button").Single(b => b.TextContent.Contains("View Sign-Off")));
+        await ClickAsync(page, () => SiteBox(page, target.Site).QuerySelectorAll("button").Single(b => b.TextContent.Contains("View Sign-Off")));
         page.WaitForAssertion(() => Assert.Contains("Sign-Off Details", page.Find(".mud-dialog").TextContent), Wait);
         var details = page.Find(".mud-dialog").TextContent;
         Assert.Contains(target.Site, details);
@@ -193,10 +194,10 @@ public class ServiceRouteTests
         var page = ui.Open("/hygiene-service-route");
         page.WaitForAssertion(() => Assert.Contains("Sign Off (1)", SiteBox(page, target.Site).TextContent), Wait);
 
-        await Tap(page, () => SiteBox(page, target.Site).QuerySelectorAll("button").Single(b => b.TextContent.Contains("Sign Off")));
+        await ClickAsync(page, () => SiteBox(page, target.Site).QuerySelectorAll("button").Single(b => b.TextContent.Contains("Sign Off")));
         page.WaitForAssertion(() => Assert.Contains(target.Site, page.Find(".mud-dialog").TextContent), Wait);
         page.Find(".mud-dialog input").Input("Tara Team");
-        await Tap(page, () => page.FindAll(".mud-dialog button").Single(b => b.TextContent.Trim() == "Cancel"));
+        await ClickAsync(page, () => page.FindAll(".mud-dialog button").Single(b => b.TextContent.Trim() == "Cancel"));
 
         page.WaitForAssertion(() => Assert.Empty(page.FindAll(".mud-dialog")), Wait);
         Assert.All(TeamTasks(api), t => Assert.Null(t.Signature));
@@ -220,7 +221,7 @@ public class ServiceRouteTests
         var page = ui.Open("/hygiene-service-route");
         page.WaitForAssertion(() => AssertDay(page, DateTime.Today, tasks), Wait);
 
-        await Tap(page, () => TaskLine(page, target).QuerySelectorAll("button").Single(b => b.TextContent.Trim() == "Photos"));
+        await ClickAsync(page, () => TaskLine(page, target).QuerySelectorAll("button").Single(b => b.TextContent.Trim() == "Photos"));
 
         page.WaitForAssertion(() => Assert.Contains("Images (1)", SiteBox(page, target.Site).TextContent), Wait);
         var box = SiteBox(page, target.Site).TextContent;
@@ -229,7 +230,7 @@ public class ServiceRouteTests
         Assert.Equal(editable, box.Contains("Delete"));
         Assert.Single(page.FindAll(".mud-main-content .mud-card-content > .mud-paper-outlined"), p => p.TextContent.Contains("Take Photo"));
 
-        await Tap(page, () => TaskLine(page, target).QuerySelectorAll("button").Single(b => b.TextContent.Trim() == "Photos"));
+        await ClickAsync(page, () => TaskLine(page, target).QuerySelectorAll("button").Single(b => b.TextContent.Trim() == "Photos"));
         page.WaitForAssertion(() => Assert.DoesNotContain("Take Photo", page.Markup), Wait);
     }
 
@@ -292,8 +293,6 @@ public class ServiceRouteTests
     }
 
     /// <summary>Finds and clicks in one go, so no render comes between the two.</summary>
-    private static Task Tap(IRenderedComponent<Routes> page, Func<IElement> element) => page.InvokeAsync(() => element().Click());
-
     private static List<IElement> RouteCards(IRenderedComponent<Routes> page) =>
         page.FindAll(".mud-main-content .mud-card").Where(c => c.Children.Any(e => e.ClassList.Contains("mud-card-header"))).ToList();
 

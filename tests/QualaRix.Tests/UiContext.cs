@@ -1,3 +1,4 @@
+using AngleSharp.Dom;
 using Bunit.TestDoubles;
 using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Components;
@@ -36,6 +37,13 @@ public sealed class UiContext : IAsyncDisposable
     {
         Navigation.NavigateTo(address);
         return Bunit.Render<Routes>();
+    }
+
+    /// <summary>Waits for the element, then finds and clicks it on the renderer's thread, so no render comes between.</summary>
+    public static Task ClickAsync(IRenderedComponent<Routes> page, Func<IElement> find)
+    {
+        page.WaitForAssertion(() => find(), TimeSpan.FromSeconds(10));
+        return page.InvokeAsync(() => find().Click());
     }
 
     public async ValueTask DisposeAsync()

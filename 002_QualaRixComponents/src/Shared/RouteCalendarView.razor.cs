@@ -38,7 +38,7 @@ public partial class RouteCalendarView : ComponentBase
         return $"{weekStart:MMM d} - {weekEnd:MMM d}";
     }
 
-    private DateTime GetWeekStart(DateTime date)
+    internal static DateTime GetWeekStart(DateTime date)
     {
         // Sunday = 0, Saturday = 6 in our calendar
         int diff = ((int)date.DayOfWeek - (int)DayOfWeek.Sunday + 7) % 7;

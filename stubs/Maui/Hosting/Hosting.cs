@@ -95,15 +95,10 @@ namespace Microsoft.Maui.Hosting
 
         public MauiApp Build() => new(Web.Build());
 
+        // The browser draws with its own fonts, so the app's font registrations are taken and kept nowhere.
         private sealed class FontCollection : IFontCollection
         {
-            private readonly Dictionary<string, string> _fonts = new();
-
-            public IFontCollection AddFont(string filename, string? alias = null)
-            {
-                _fonts[alias ?? Path.GetFileNameWithoutExtension(filename)] = filename;
-                return this;
-            }
+            public IFontCollection AddFont(string filename, string? alias = null) => this;
         }
     }
 
