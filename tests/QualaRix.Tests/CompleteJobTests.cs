@@ -2,6 +2,7 @@ using AngleSharp.Dom;
 using CalnoTra.Client.Infrastructure.ApiClient;
 using QualaRix.ApiStub;
 using QualaRix.Components;
+using QualaRix.Components.Dialogs;
 using static QualaRix.Tests.UiContext;
 
 namespace QualaRix.Tests;
@@ -198,6 +199,38 @@ public class CompleteJobTests
 
     private static ContractTaskDto PendingJob(ApiServer api) =>
         WorkerTask(api, t => t.TaskType == ContractTaskType.Job && t.Status == ContractTaskStatus.Pending);
+
+    [Fact]
+    public async Task The_attachments_follow_a_task_id_changed_while_the_first_load_runs()
+    {
+        await using var api = await ApiServer.StartAsync();
+        await using var ui = new UiContext(await api.SignedInAppAsync());
+        var first = WorkerTask(api, t => t.Status == ContractTaskStatus.Pending);
+        var second = WorkerTask(api, t => t.Status == ContractTaskStatus.Pending && t.Id != first.Id);
+        AddImage(api, first.Id, "First task photo");
+        AddImage(api, second.Id, "Second task photo");
+
+        // The stand-in answers no request while its data is locked, so the first load is still running.
+        using var held = new ManualResetEventSlim();
+        using var release = new ManualResetEventSlim();
+        var holder = new Thread(() => { lock (api.Store.Gate) { held.Set(); release.Wait(); } });
+        holder.Start();
+        held.Wait();
+        IRenderedComponent<TaskAttachmentsTab> tab;
+        try
+        {
+            tab = ui.Bunit.Render<TaskAttachmentsTab>(p => p.Add(t => t.TaskId, first.Id).Add(t => t.TaskStatus, RouteTaskStatus.Pending));
+            tab.Render(p => p.Add(t => t.TaskId, second.Id));
+        }
+        finally
+        {
+            release.Set();
+            holder.Join();
+        }
+
+        tab.WaitForAssertion(() => Assert.Contains("Second task photo", tab.Markup), Wait);
+        Assert.DoesNotContain("First task photo", tab.Markup);
+    }
 
     /// <summary>The worker's first task that matches and has no images yet.</summary>
     private static ContractTaskDto WorkerTask(ApiServer api, Func<ContractTaskDto, bool> where)

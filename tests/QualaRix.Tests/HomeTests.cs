@@ -179,11 +179,12 @@ public class HomeTests
 
     /// <summary>
     /// Finished entries (breaks too) add to the total; an open work entry adds the time since it
-    /// started.
+    /// started, an open break nothing.
     /// </summary>
     [Theory]
     [InlineData(true, false, true)]
     [InlineData(false, true, true)]
+    [InlineData(true, true, false)]
     public async Task The_clock_card_sums_finished_entries_and_the_running_one(bool isBreak, bool open, bool adds)
     {
         await using var api = await ApiServer.StartAsync();

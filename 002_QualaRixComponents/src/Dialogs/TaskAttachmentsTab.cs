@@ -468,13 +468,15 @@ namespace QualaRix.Components.Dialogs
 
         /// <summary>
         /// Public so a parent can force a refresh. A call made while a load is running returns at
-        /// once without waiting, and the caller gets whatever the running load produces.
+        /// once without waiting, and the caller gets whatever the running load produces; that load
+        /// fetches again when TaskId changed meanwhile.
         /// </summary>
         public async Task LoadAttachments()
         {
             if (_isLoadingAttachments) return;
 
             _isLoadingAttachments = true;
+            var taskId = TaskId;
 
             try
             {
@@ -495,6 +497,8 @@ namespace QualaRix.Components.Dialogs
                 // Runs in finally so a failed fetch still re-enables later loads.
                 _isLoadingAttachments = false;
             }
+
+            if (taskId != TaskId) await LoadAttachments();
         }
 
         /// <summary>

@@ -148,13 +148,14 @@ namespace QualaRix.Components.Pages
             if (_model?.ClockIns != null && _model.ClockIns.Any(c => !c.EndDate.HasValue))
             {
                 var workedDuration = GetCompletedDuration(_model.ClockIns);
-                // Break entries are skipped here, so an open break does not add to the live time.
+                // Break entries are skipped here, so an open break does not add to the live time;
+                // with only a break open, the finished total is shown.
                 var currentClockIn = _model.ClockIns.FirstOrDefault(c => !c.Completed && !c.IsBreak);
                 // Finished entries are added to the time since the open entry started. For
                 // example, 2h finished plus an entry started 30 minutes ago shows 02:30:00. The
                 // timer re-renders every second, so this is recomputed from DateTime.Now on each
                 // tick.
-                var duration = workedDuration + (DateTime.Now - currentClockIn!.StartDate);
+                var duration = workedDuration + (currentClockIn is null ? TimeSpan.Zero : DateTime.Now - currentClockIn.StartDate);
 
                 builder.OpenRegion(6);
                 // Icon and text columns always add up to MudGrid's 12 columns, as 1+11 here and
