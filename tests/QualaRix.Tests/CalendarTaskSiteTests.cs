@@ -1,6 +1,7 @@
 using System.Globalization;
 using AngleSharp.Dom;
 using CalnoTra.Client.Infrastructure.ApiClient;
+using Microsoft.Extensions.DependencyInjection;
 using QualaRix.Components;
 using static QualaRix.Tests.UiContext;
 
@@ -99,6 +100,32 @@ public class CalendarTaskSiteTests
             Assert.Contains("05:00 - ", cards[0].TextContent);
             Assert.Contains("05:30 - ", cards[1].TextContent);
         }, Wait);
+    }
+
+    [Fact]
+    public async Task The_answer_for_a_month_left_before_it_came_does_not_replace_the_shown_months_tasks()
+    {
+        await using var api = await ApiServer.StartAsync();
+        await using var ui = new UiContext(await api.SignedInAppAsync());
+        var firstDay = CultureInfo.CurrentCulture.DateTimeFormat.FirstDayOfWeek;
+        var next = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1).AddMonths(1);
+        var marked = next.AddDays(19);
+        lock (api.Store.Gate)
+        {
+            Move(WorkerTasks(api, _ => true).First(), marked, "09:00");
+        }
+        var client = new HeldOverviewClient(ui.App.Get<HttpClient>(), GridStart(DateTime.Today, firstDay));
+        ui.Bunit.Services.AddSingleton<ITimeSheetsClient>(client);
+        var page = ui.Open("/calendar");
+
+        await ClickAsync(page, () => page.Find("button[aria-label='next month']"));
+        AssertGrid(page, next, firstDay, next);
+        client.Release.SetResult();
+        await client.HeldCall!;
+        await page.InvokeAsync(() => { });
+
+        AssertGrid(page, next, firstDay, next);
+        Assert.Contains("action-disabled-background", DayButtons(page)[(marked - GridStart(next, firstDay)).Days].GetAttribute("style"));
     }
 
     [Fact]
@@ -294,6 +321,34 @@ public class CalendarTaskSiteTests
     {
         task.Date = date;
         task.StartTime = TimeSpan.Parse(start, CultureInfo.InvariantCulture);
+    }
+
+    /// <summary>The app's timesheet client; its answer for the grid that starts on the held day comes only once released.</summary>
+    private sealed class HeldOverviewClient(HttpClient http, DateTime held) : TimeSheetsClient(http), ITimeSheetsClient
+    {
+        public TaskCompletionSource Release { get; } = new();
+
+        public Task? HeldCall { get; private set; }
+
+        Task<UserTimesheetOverviewDto> ITimeSheetsClient.GetOverviewAsync(GetUserTimesheetOverviewRequest request)
+        {
+            var call = GetOverviewAsync(request);
+            if (request.StartDate != held)
+            {
+                return call;
+            }
+
+            async Task<UserTimesheetOverviewDto> Late()
+            {
+                var answer = await call;
+                await Release.Task;
+                return answer;
+            }
+
+            var late = Late();
+            HeldCall = late;
+            return late;
+        }
     }
 
     /// <summary>Sets the culture the app renders under for the rest of the test.</summary>

@@ -391,8 +391,8 @@ namespace QualaRix.Components.Pages
                 var result = await TimeSheetClient!.GetOverviewAsync(request);
 
                 // A null result also leaves the previous month's tasks in place rather than
-                // clearing them.
-                if (result is not null)
+                // clearing them, and so does the answer for a grid the user has since left.
+                if (result is not null && startDate == _daysOfMonth.First())
                 {   
                     var allJobs = new List<ContractTaskDto>();
 
@@ -416,7 +416,8 @@ namespace QualaRix.Components.Pages
             }
             finally
             {
-                _loadingTasks = false;
+                // Only the load for the grid on screen clears the spinner.
+                if (startDate == _daysOfMonth.First()) _loadingTasks = false;
                 StateHasChanged();
             }
         }
