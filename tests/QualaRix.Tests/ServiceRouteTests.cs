@@ -2,6 +2,7 @@ using AngleSharp.Dom;
 using CalnoTra.Client.Infrastructure.ApiClient;
 using QualaRix.ApiStub;
 using QualaRix.Components;
+using QualaRix.Components.Dialogs;
 using static QualaRix.Tests.UiContext;
 
 namespace QualaRix.Tests;
@@ -203,6 +204,36 @@ public class ServiceRouteTests
         Assert.All(TeamTasks(api), t => Assert.Null(t.Signature));
         Assert.Contains("Sign Off (1)", SiteBox(page, target.Site).TextContent);
         Assert.DoesNotContain("View Sign-Off", SiteBox(page, target.Site).TextContent);
+    }
+
+    [Fact]
+    public async Task Draw_starts_blank_each_time_it_is_chosen_and_closing_the_dialog_releases_the_pad()
+    {
+        await using var api = await ApiServer.StartAsync();
+        await using var ui = new UiContext(await api.SignedInAppAsync(ApiServer.TeamEmail));
+        ui.Bunit.JSInterop.Setup<bool>("signaturePad.init", _ => true).SetResult(true);
+        var target = TeamTasks(api).First(t => t.Date == DateTime.Today && t.Status == RouteTaskStatus.Pending);
+        var page = ui.Open("/hygiene-service-route");
+        await ClickAsync(page, () => SiteBox(page, target.Site).QuerySelectorAll("button").Single(b => b.TextContent.Contains("Sign Off")));
+        IElement Dialog(string text) => page.FindAll(".mud-dialog button").Single(b => b.TextContent.Trim() == text);
+        async Task DrawOnABlankPad()
+        {
+            await ClickAsync(page, () => Dialog("Draw"));
+            page.WaitForAssertion(() => Assert.NotEmpty(page.FindAll(".mud-dialog canvas")), Wait);
+            page.WaitForAssertion(() => Assert.True(Dialog("Submit Sign-Off").HasAttribute("disabled")), Wait);
+            // The pad's script calls back once the first stroke is drawn.
+            await page.InvokeAsync(() => page.FindComponent<SignOffTasksDialog>().Instance.OnSignatureDrawn(true));
+            page.WaitForAssertion(() => Assert.False(Dialog("Submit Sign-Off").HasAttribute("disabled")), Wait);
+        }
+
+        await DrawOnABlankPad();
+        await DrawOnABlankPad();
+        await ClickAsync(page, () => Dialog("Type"));
+        await DrawOnABlankPad();
+
+        await ClickAsync(page, () => Dialog("Cancel"));
+        page.WaitForAssertion(() => Assert.Empty(page.FindAll(".mud-dialog")), Wait);
+        page.WaitForAssertion(() => Assert.Contains(ui.Bunit.JSInterop.Invocations, i => i.Identifier == "signaturePad.destroy"), Wait);
     }
 
     [Theory]

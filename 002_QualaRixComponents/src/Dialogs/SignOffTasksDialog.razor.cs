@@ -13,7 +13,7 @@ namespace QualaRix.Components.Dialogs;
 /// Authorize limits rendering of this dialog to authenticated users.
 /// </summary>
 [Authorize]
-public class SignOffTasksDialog : ComponentBase
+public class SignOffTasksDialog : ComponentBase, IAsyncDisposable
 {
     [Inject] private IJSRuntime JSRuntime { get; set; } = null!;
     [Inject] private IStringLocalizer<SignOffTasksDialog> L { get; set; } = null!;
@@ -284,6 +284,8 @@ public class SignOffTasksDialog : ComponentBase
         _signatureMode = mode;
         if (mode == SignatureMode.Draw)
         {
+            // The pad starts blank, on a new canvas or a re-initialised one.
+            _hasDrawnSignature = false;
             // wait for layout/paint so canvas has final size
             await Task.Delay(150);
             // The awaited delay yields first, so the click's EventCallback re-renders with the
@@ -369,6 +371,7 @@ public class SignOffTasksDialog : ComponentBase
 
                             this.ctx = canvas.getContext('2d');
                             this.dotNetRef = dotNetRef;
+                            this.hasSignature = false;
 
                             // Set canvas device pixel ratio for clarity
                             const ratio = window.devicePixelRatio || 1;
