@@ -101,6 +101,21 @@ public class HomeTests
     }
 
     [Fact]
+    public async Task A_failed_site_search_says_so_and_keeps_the_dialog_open()
+    {
+        await using var api = await ApiServer.StartAsync();
+        await using var ui = new UiContext(await api.SignedInAppAsync());
+        var page = OpenHome(ui);
+        var listed = ChooseFromClockInDialog(page);
+
+        await api.App.StopAsync();
+        await page.InvokeAsync(() => page.Find(".mud-dialog input").Input("Kings"));
+
+        page.WaitForAssertion(() => Assert.Contains("Error searching sites", page.Find(".mud-snackbar").TextContent), Wait);
+        Assert.Equal(listed, SiteItems(page).Select(i => i.QuerySelector("strong")!.TextContent));
+    }
+
+    [Fact]
     public async Task An_older_installed_version_is_offered_the_update_which_opens_the_download_address()
     {
         await using var api = await ApiServer.StartAsync();

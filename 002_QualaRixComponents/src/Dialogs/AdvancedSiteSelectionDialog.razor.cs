@@ -312,6 +312,10 @@ public class AdvancedSiteSelectionDialog : ComponentBase
             // Every new result set starts again from the first 50.
             _displayCount = 50;
         }
+        catch (Exception ex)
+        {
+            Snackbar.Add($"Error searching sites: {ex.Message}", Severity.Error);
+        }
         finally
         {
             _isSearching = false;

@@ -266,8 +266,8 @@ public class SiteSearchDialog : ComponentBase
         }
 
         // The spinner is shown before the await so it renders while the request is pending. The
-        // finally block always clears it, even when SearchAsync throws; the exception still
-        // propagates to the caller.
+        // finally block always clears it, even when SearchAsync throws; the failure is reported
+        // in a snackbar and the list stays as it was.
         _isSearching = true;
         StateHasChanged();
 
@@ -301,6 +301,10 @@ public class SiteSearchDialog : ComponentBase
                 .ToList();
             // Every new result set starts again at the first page of 50.
             _displayCount = 50;
+        }
+        catch (Exception ex)
+        {
+            Snackbar.Add($"Error searching sites: {ex.Message}", Severity.Error);
         }
         finally
         {

@@ -82,6 +82,10 @@ public partial class SiteSelectionDialog
 
             _displayCount = 50;
         }
+        catch (Exception ex)
+        {
+            Snackbar.Add($"Error searching sites: {ex.Message}", Severity.Error);
+        }
         finally
         {
             _isSearching = false;
