@@ -136,6 +136,8 @@ public class ViewSite : ComponentBase
                 }));
                 card.AddComponentParameter(46, "CardHeaderActions", (RenderFragment)(actions =>
                 {
+                    // Like the map panel, the button needs the site's coordinates.
+                    if (!_site.Latitude.HasValue || !_site.Longitude.HasValue) return;
                     actions.OpenComponent<MudButton>(47);
                     actions.AddComponentParameter(48, "Variant", Variant.Filled);
                     actions.AddComponentParameter(49, "Color", Color.Primary);

@@ -153,12 +153,12 @@ namespace QualaRix.Components.Pages
             }));
             builder.AddAttribute(48, "CardHeaderActions", (RenderFragment)(actions =>
             {
+                // Like the map panel, the button needs the site's coordinates.
+                if (_site?.Latitude == null || _site?.Longitude == null) return;
                 actions.OpenComponent<MudButton>(49);
                 actions.AddComponentParameter(50, "Variant", Variant.Filled);
                 actions.AddComponentParameter(51, "Color", Color.Primary);
                 actions.AddComponentParameter(52, "StartIcon", MapIcon);
-                // The button is added even when the map panel was skipped; with no site the
-                // nullable coordinates format as empty text, leaving a query of just a comma.
                 actions.AddComponentParameter(53, "Href", FormattableString.Invariant($"https://www.google.com/maps?q={_site?.Latitude},{_site?.Longitude}"));
                 actions.AddComponentParameter(54, "Target", "_blank");
                 actions.AddAttribute(55, "ChildContent", (RenderFragment)(button => button.AddContent(56, "View on Map")));

@@ -54,6 +54,7 @@ public partial class AppUpdateService : IAppUpdateService
         try
         {
             var response = await _httpClient.GetAsync(ApkEndpoint);
+            response.EnsureSuccessStatusCode();
             var apkBytes = await response.Content.ReadAsByteArrayAsync();
 
 #if ANDROID
@@ -61,7 +62,9 @@ public partial class AppUpdateService : IAppUpdateService
             await File.WriteAllBytesAsync(apkPath, apkBytes);
 
             var intent = new Android.Content.Intent(Android.Content.Intent.ActionView);
-            var apkUri = Android.Net.Uri.FromFile(new Java.IO.File(apkPath));
+            // Android 7 and later refuse file URIs handed to another app; MAUI's file provider
+            // shares the cache directory as a content URI.
+            var apkUri = AndroidX.Core.Content.FileProvider.GetUriForFile(Android.App.Application.Context, Android.App.Application.Context.PackageName + ".fileProvider", new Java.IO.File(apkPath));
             intent.SetDataAndType(apkUri, "application/vnd.android.package-archive");
             intent.AddFlags(Android.Content.ActivityFlags.GrantReadUriPermission);
             intent.AddFlags(Android.Content.ActivityFlags.NewTask);

@@ -6,7 +6,7 @@ public partial class BiometricService(IBiometric biometric) : IBiometricService
     private readonly IBiometric _biometric = biometric;
     public Task<BiometricResponse> AuthenticateAsync(AuthenticationRequestConfiguration config)
     {
-        return _biometric.AuthenticateAsync(new AuthenticationRequestConfiguration("PelroTor Authentication", "PelroTor is requesting your biometric credential"));
+        return _biometric.AuthenticateAsync(config);
     }
 
     public Task<BiometricAccessCode> GetAuthenticationStatusAsync()

@@ -27,7 +27,14 @@ public partial class BlazorTimer : IDisposable
             while (!IsDisposed && Timer is not null && await Timer.WaitForNextTickAsync())
             {
                 if (!ValidateTimerState()) break;
-                await OnTimerTick!(this);
+                try
+                {
+                    await OnTimerTick!(this);
+                }
+                catch (Exception ex)
+                {
+                    _logger.LogError(ex, "Timer tick handler failed");
+                }
             }
         });
 
