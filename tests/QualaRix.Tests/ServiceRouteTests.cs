@@ -1,5 +1,6 @@
 using AngleSharp.Dom;
 using CalnoTra.Client.Infrastructure.ApiClient;
+using Microsoft.Extensions.DependencyInjection;
 using QualaRix.ApiStub;
 using QualaRix.Components;
 using QualaRix.Components.Dialogs;
@@ -60,6 +61,30 @@ public class ServiceRouteTests
         await ClickAsync(page, () => page.Find(".week-info"));
         page.WaitForAssertion(() => AssertWeek(page, DateTime.Today, tasks), Wait);
         AssertDay(page, DateTime.Today, tasks);
+    }
+
+    [Fact]
+    public async Task The_answer_for_a_week_left_before_it_came_does_not_replace_the_shown_weeks_routes()
+    {
+        await using var api = await ApiServer.StartAsync();
+        await using var ui = new UiContext(await api.SignedInAppAsync(ApiServer.TeamEmail));
+        lock (api.Store.Gate)
+        {
+            api.Store.FindTask(TeamTasks(api)[0].Id)!.Dto.Date = DateTime.Today.AddDays(7);
+        }
+        var tasks = TeamTasks(api);
+        var client = new HeldRoutesClient(ui.App.Get<HttpClient>(), WeekStart(DateTime.Today));
+        ui.Bunit.Services.AddSingleton<ITeamScheduleClient>(client);
+        var page = ui.Open("/hygiene-service-route");
+
+        await ClickAsync(page, () => page.FindAll(".week-nav button")[^1]);
+        page.WaitForAssertion(() => AssertWeek(page, DateTime.Today.AddDays(7), tasks), Wait);
+        client.Release.SetResult();
+        await Task.WhenAll(client.HeldCalls);
+        await page.InvokeAsync(() => { });
+
+        AssertWeek(page, DateTime.Today.AddDays(7), tasks);
+        AssertDay(page, DateTime.Today.AddDays(7), tasks);
     }
 
     [Fact]
@@ -263,6 +288,34 @@ public class ServiceRouteTests
 
         await ClickAsync(page, () => TaskLine(page, target).QuerySelectorAll("button").Single(b => b.TextContent.Trim() == "Photos"));
         page.WaitForAssertion(() => Assert.DoesNotContain("Take Photo", page.Markup), Wait);
+    }
+
+    /// <summary>The app's route client; its answers for the week that starts on the held day come only once released.</summary>
+    private sealed class HeldRoutesClient(HttpClient http, DateTime heldWeek) : TeamScheduleClient(http), ITeamScheduleClient
+    {
+        public TaskCompletionSource Release { get; } = new();
+
+        public List<Task> HeldCalls { get; } = new();
+
+        Task<List<UserTeamRouteDto>> ITeamScheduleClient.GetUserRoutesAsync(DateTime? targetDate)
+        {
+            var call = GetUserRoutesAsync(targetDate);
+            if (targetDate < heldWeek || targetDate >= heldWeek.AddDays(7))
+            {
+                return call;
+            }
+
+            async Task<List<UserTeamRouteDto>> Late()
+            {
+                var answer = await call;
+                await Release.Task;
+                return answer;
+            }
+
+            var late = Late();
+            HeldCalls.Add(late);
+            return late;
+        }
     }
 
     private static List<RouteTask> TeamTasks(ApiServer api)
