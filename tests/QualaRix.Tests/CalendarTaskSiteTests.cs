@@ -1,7 +1,6 @@
 using System.Globalization;
 using AngleSharp.Dom;
 using CalnoTra.Client.Infrastructure.ApiClient;
-using Microsoft.Extensions.DependencyInjection;
 using QualaRix.Components;
 using static QualaRix.Tests.UiContext;
 
@@ -120,9 +119,7 @@ public class CalendarTaskSiteTests
 
         await ClickAsync(page, () => page.Find("button[aria-label='next month']"));
         AssertGrid(page, next, firstDay, next);
-        client.Release.SetResult();
-        await client.HeldCall!;
-        await page.InvokeAsync(() => { });
+        await client.Held.ReleaseAsync(page);
 
         AssertGrid(page, next, firstDay, next);
         Assert.Contains("action-disabled-background", DayButtons(page)[(marked - GridStart(next, firstDay)).Days].GetAttribute("style"));
@@ -323,32 +320,13 @@ public class CalendarTaskSiteTests
         task.StartTime = TimeSpan.Parse(start, CultureInfo.InvariantCulture);
     }
 
-    /// <summary>The app's timesheet client; its answer for the grid that starts on the held day comes only once released.</summary>
+    /// <summary>The app's timesheet client; its answer for the grid that starts on the held day is held.</summary>
     private sealed class HeldOverviewClient(HttpClient http, DateTime held) : TimeSheetsClient(http), ITimeSheetsClient
     {
-        public TaskCompletionSource Release { get; } = new();
+        public HeldAnswers Held { get; } = new();
 
-        public Task? HeldCall { get; private set; }
-
-        Task<UserTimesheetOverviewDto> ITimeSheetsClient.GetOverviewAsync(GetUserTimesheetOverviewRequest request)
-        {
-            var call = GetOverviewAsync(request);
-            if (request.StartDate != held)
-            {
-                return call;
-            }
-
-            async Task<UserTimesheetOverviewDto> Late()
-            {
-                var answer = await call;
-                await Release.Task;
-                return answer;
-            }
-
-            var late = Late();
-            HeldCall = late;
-            return late;
-        }
+        Task<UserTimesheetOverviewDto> ITimeSheetsClient.GetOverviewAsync(GetUserTimesheetOverviewRequest request) =>
+            request.StartDate == held ? Held.Hold(GetOverviewAsync(request)) : GetOverviewAsync(request);
     }
 
     /// <summary>Sets the culture the app renders under for the rest of the test.</summary>

@@ -1,6 +1,5 @@
 using AngleSharp.Dom;
 using CalnoTra.Client.Infrastructure.ApiClient;
-using Microsoft.Extensions.DependencyInjection;
 using QualaRix.ApiStub;
 using QualaRix.Components;
 using QualaRix.Components.Dialogs;
@@ -79,9 +78,7 @@ public class ServiceRouteTests
 
         await ClickAsync(page, () => page.FindAll(".week-nav button")[^1]);
         page.WaitForAssertion(() => AssertWeek(page, DateTime.Today.AddDays(7), tasks), Wait);
-        client.Release.SetResult();
-        await Task.WhenAll(client.HeldCalls);
-        await page.InvokeAsync(() => { });
+        await client.Held.ReleaseAsync(page);
 
         AssertWeek(page, DateTime.Today.AddDays(7), tasks);
         AssertDay(page, DateTime.Today.AddDays(7), tasks);
@@ -290,32 +287,13 @@ public class ServiceRouteTests
         page.WaitForAssertion(() => Assert.DoesNotContain("Take Photo", page.Markup), Wait);
     }
 
-    /// <summary>The app's route client; its answers for the week that starts on the held day come only once released.</summary>
+    /// <summary>The app's route client; its answers for the week that starts on the held day are held.</summary>
     private sealed class HeldRoutesClient(HttpClient http, DateTime heldWeek) : TeamScheduleClient(http), ITeamScheduleClient
     {
-        public TaskCompletionSource Release { get; } = new();
+        public HeldAnswers Held { get; } = new();
 
-        public List<Task> HeldCalls { get; } = new();
-
-        Task<List<UserTeamRouteDto>> ITeamScheduleClient.GetUserRoutesAsync(DateTime? targetDate)
-        {
-            var call = GetUserRoutesAsync(targetDate);
-            if (targetDate < heldWeek || targetDate >= heldWeek.AddDays(7))
-            {
-                return call;
-            }
-
-            async Task<List<UserTeamRouteDto>> Late()
-            {
-                var answer = await call;
-                await Release.Task;
-                return answer;
-            }
-
-            var late = Late();
-            HeldCalls.Add(late);
-            return late;
-        }
+        Task<List<UserTeamRouteDto>> ITeamScheduleClient.GetUserRoutesAsync(DateTime? targetDate) =>
+            targetDate >= heldWeek && targetDate < heldWeek.AddDays(7) ? Held.Hold(GetUserRoutesAsync(targetDate)) : GetUserRoutesAsync(targetDate);
     }
 
     private static List<RouteTask> TeamTasks(ApiServer api)
